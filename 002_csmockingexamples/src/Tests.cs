@@ -64,9 +64,9 @@ namespace cs_mocking_examples
         public void Verification_testing_updated_version() {
             var expectedCount = 0;
 
-            // Sums the name lengths of IFoo's methods; with only SayHello this gives 8.
+            // Counts IFoo's methods, each to be called once; with only SayHello this gives 1.
             foreach (var name in typeof(IFoo).GetMethods().Select(m => m.Name)) {
-                expectedCount = expectedCount + name.Length;
+                expectedCount = expectedCount + 1;
             }
 
             var fake = Substitute.For<IFoo>();
@@ -79,7 +79,7 @@ namespace cs_mocking_examples
                 // signature would make Invoke throw.
                 methodInfo.Invoke(instanceToInvoke, new Object[]{"test string"});
               
-                methodCount = methodCount + methodInfo.Name.Length;
+                methodCount = methodCount + 1;
 
                 
                 if (methodInfo.Name != "SayHello") {
@@ -87,9 +87,9 @@ namespace cs_mocking_examples
                 }
             }
             
-            // Verify that each method on the interface was called the correct number of times.
-            fake.Received(expectedCount);
-            // Both counters sum the same method names, so with SayHello alone each is 8.
+            // Verify that the fake received one call for each method on the interface.
+            Assert.AreEqual(expectedCount, fake.ReceivedCalls().Count());
+            // Both counters count the same methods, so with SayHello alone each is 1.
             Assert.AreEqual(expectedCount, methodCount);
         }
     }
