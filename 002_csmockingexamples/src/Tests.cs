@@ -74,10 +74,9 @@ namespace cs_mocking_examples
             var methodCount = 0;
 
             foreach (var methodInfo in typeof(IFoo).GetMethods()) {
-                var instanceToInvoke = fake;
                 // Passes one string, which matches SayHello(string); a method with a different
                 // signature would make Invoke throw.
-                methodInfo.Invoke(instanceToInvoke, new Object[]{"test string"});
+                methodInfo.Invoke(fake, new Object[]{"test string"});
               
                 methodCount = methodCount + 1;
 
